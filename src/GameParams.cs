@@ -124,9 +124,8 @@ public class GameParams {
 
 		if(PlayerPrefs.HasKey(FB_KEY)) {
 			string enemy = PlayerPrefs.GetString(FB_KEY);
-			// An empty saved string splits into one empty entry, and GetSaveData appends to fbList
-			// rather than replacing it, so calling it twice duplicates every entry.
-			string [] arrays = enemy.Split(new string[] {"|"}, StringSplitOptions.None);
+			string [] arrays = enemy.Split(new string[] {"|"}, StringSplitOptions.RemoveEmptyEntries);
+			fbList.Clear();
 			fbList.AddRange(arrays);
 		}
 

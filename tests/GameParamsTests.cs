@@ -43,6 +43,20 @@ public class GameParamsTests {
 	}
 
 	[Fact]
+	public void FriendsListLoadsAsSavedEvenWhenEmptyOrLoadedTwice() {
+		GameParams.fbList = new List<string>();
+		GameParams.SaveFbList();
+		GameParams.GetSaveData();
+		Assert.Empty(GameParams.fbList);
+
+		GameParams.fbList = new List<string> { "Ann", "Bo" };
+		GameParams.SaveFbList();
+		GameParams.GetSaveData();
+		GameParams.GetSaveData();
+		Assert.Equal(new[] { "Ann", "Bo" }, GameParams.fbList);
+	}
+
+	[Fact]
 	public void PlaySoundPlaysWithItsDelayOnlyWhileSoundIsOn() {
 		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
