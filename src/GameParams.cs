@@ -123,10 +123,10 @@ public class GameParams {
 		}
 
 		if(PlayerPrefs.HasKey(FB_KEY)) {
-			string enemy = PlayerPrefs.GetString(FB_KEY);
-			string [] arrays = enemy.Split(new string[] {"|"}, StringSplitOptions.RemoveEmptyEntries);
+			string friends = PlayerPrefs.GetString(FB_KEY);
+			string [] names = friends.Split(new string[] {"|"}, StringSplitOptions.RemoveEmptyEntries);
 			fbList.Clear();
-			fbList.AddRange(arrays);
+			fbList.AddRange(names);
 		}
 
 		if(PlayerPrefs.HasKey(EXPIRE_KEY)) {
@@ -170,9 +170,9 @@ public class GameParams {
 	public static void SaveFbList() {
 		// Entries are joined with "|", so a name containing "|" comes back as two entries when
 		// loaded.
-		string enemies = string.Join("|", fbList.ToArray());
-		Debug.Log(enemies);
-		PlayerPrefs.SetString(FB_KEY, enemies);
+		string friends = string.Join("|", fbList.ToArray());
+		Debug.Log(friends);
+		PlayerPrefs.SetString(FB_KEY, friends);
 		PlayerPrefs.Save();
 	}
 
