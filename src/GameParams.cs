@@ -105,9 +105,8 @@ public class GameParams {
 	public static void GetSaveData() {
 
 		if(PlayerPrefs.HasKey(SOUND_KEY)) {
-			int isSound = PlayerPrefs.GetInt(SOUND_KEY);
 			// Any stored value other than 0 counts as on.
-			sound = isSound == 0 ? false : true;
+			sound = PlayerPrefs.GetInt(SOUND_KEY) != 0;
 		}
 
 		if(PlayerPrefs.HasKey(BEST_KEY)) {
@@ -138,8 +137,7 @@ public class GameParams {
 		}
 
 		if(PlayerPrefs.HasKey(DO_RATED_KEY)) {
-			int did = PlayerPrefs.GetInt(DO_RATED_KEY);
-			doRated = did == 0 ? false : true;
+			doRated = PlayerPrefs.GetInt(DO_RATED_KEY) != 0;
 		}
 	}
 
@@ -170,7 +168,7 @@ public class GameParams {
 	public static void SaveFbList() {
 		// Entries are joined with "|", so a name containing "|" comes back as two entries when
 		// loaded.
-		string friends = string.Join("|", fbList.ToArray());
+		string friends = string.Join("|", fbList);
 		Debug.Log(friends);
 		PlayerPrefs.SetString(FB_KEY, friends);
 		PlayerPrefs.Save();
